@@ -1,5 +1,5 @@
 using solidworks.evaluategraphicscard;
-using SolidWorks.EvaluateGraphicsCard1;
+using SolidWorks.EvaluateGraphicsCard;
 
 namespace SolidWorks.EvaluateGraphicsClient
 {
@@ -9,7 +9,7 @@ namespace SolidWorks.EvaluateGraphicsClient
     /// </summary>
     public class GraphicsCardInfo
     {
-        private GraphicsCardInfoRequest m_RequestInfo;
+        private GraphicsCardInfoRequest m_RequestInfo = new GraphicsCardInfoRequest();
         private EDrawingsGraphicsMode m_GraphicsMode;
 
         /// <summary>
