@@ -183,5 +183,69 @@ namespace SolidWorks.EvaluateGraphicsClient
 			}
 		
 		}
+
+		[Test]
+		public void MachineCardTest()
+		{
+			// A fresh client reads the current card from HKEY_LOCAL_MACHINE: the machine stand-in
+			// under stubs/machine when run by run.sh.
+			EDrawingsGraphicsCardClient client = new EDrawingsGraphicsCardClient();
+			client.Init("Software\\eDrawings\\e2013", "");
+			Assert.AreEqual("Dell Inc.", client.HardwareModel);
+			Assert.AreEqual("NVIDIA", client.VideoManufacturer);
+			Assert.AreEqual("NVIDIA Quadro P2000", client.VideoDriverName);
+			Assert.AreEqual("27.21.14.5671", client.VideoVersion);
+			Assert.AreEqual("Windows 10 Pro", client.OSVersion);
+		}
+
+		[Test]
+		public void IISServerTest()
+		{
+			EDrawingsGraphicsCardClient client = new EDrawingsGraphicsCardClient();
+			client.Init("Software\\eDrawings\\e2013", "");
+			client.FlushStoredVideoCardInfo();
+			global::eDrawingsGraphicsCardClient.Properties.Settings.Default["Use_IIS_Server"] = true;
+			try
+			{
+				client.ReadInfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro FX 3400/1400", "6.14.10.7757", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound);
+				EvaluateGraphicsCard.EDrawingsGraphicsMode edMode = client.EDrawingsGraphicsMode;
+				Assert.IsTrue(edMode == EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmHardwareOgl, "Failed - mode = {0}", edMode);
+				Assert.IsTrue(client.UpdateAvailable, "Failed - update = {0}", client.UpdateAvailable);
+
+				client.ReadInfo = new GraphicsCardInfo("Dell", "QA Invalid card", "", "", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl);
+				edMode = client.EDrawingsGraphicsMode;
+				Assert.IsTrue(edMode == EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound, "Failed - mode = {0}", edMode);
+			}
+			finally
+			{
+				global::eDrawingsGraphicsCardClient.Properties.Settings.Default["Use_IIS_Server"] = false;
+			}
+		}
+
+		[Test]
+		public void StoredModeWinsTest()
+		{
+			// The service passes this card, but the unchanged stored record says EgmSoftwareOgl.
+			Client.FlushStoredVideoCardInfo();
+			GraphicsCardInfo saveinfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro4 900/750/700 XGL", "6.13.10.2832", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl);
+			Client.WriteRegistry(saveinfo);
+			Client.ReadInfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro4 900/750/700 XGL", "6.13.10.2832", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound);
+			EvaluateGraphicsCard.EDrawingsGraphicsMode edMode = Client.EDrawingsGraphicsMode;
+			Assert.IsTrue(edMode == EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl, "Failed - mode = {0}", edMode);
+		}
+
+		[Test]
+		public void UnlistedCardTest()
+		{
+			Client.FlushStoredVideoCardInfo();
+			Client.ReadInfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro FX 9999", "1.0.0.0", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound);
+			EvaluateGraphicsCard.EDrawingsGraphicsMode edMode = Client.EDrawingsGraphicsMode;
+			Assert.IsTrue(edMode == EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl, "Failed - mode = {0}", edMode);
+			// The evaluated mode is stored with the card.
+			using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\eDrawings\\e2013"))
+			{
+				Assert.AreEqual((int)EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl, key.GetValue("GraphicsMode"));
+			}
+		}
 	}
 }
