@@ -63,7 +63,7 @@ namespace EvaluateGraphicsCardServer
 
         public string GetGCInfoToXML()
         {
-            return m_Cards.ToString();
+            return m_Cards.Root.ToString();
         }
 
         public bool isSupportedVideoCard(string fVendor, string fCard)
