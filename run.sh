@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 job=${1:-test}
 shift || true
 dotnet build -nologo -v q stubs/EvaluateGraphicsCardServer/EvaluateGraphicsCardServer.csproj
-[ "$job" = example ] && dotnet build -nologo -v q example/Example.csproj
+dotnet build -nologo -v q example/Example.csproj
 
 mono stubs/EvaluateGraphicsCardServer/bin/Debug/net48/EvaluateGraphicsCardServer.exe &
 server=$!

@@ -184,13 +184,23 @@ namespace SolidWorks.EvaluateGraphicsClient
 		
 		}
 
+		/// <summary>
+		/// The added tests use a client of their own, so that the shared one keeps the machine's
+		/// card when UseDataStubs is false.
+		/// </summary>
+		EDrawingsGraphicsCardClient NewClient()
+		{
+			EDrawingsGraphicsCardClient client = new EDrawingsGraphicsCardClient();
+			client.Init("Software\\eDrawings\\e2013", "");
+			return client;
+		}
+
 		[Test]
 		public void MachineCardTest()
 		{
 			// A fresh client reads the current card from HKEY_LOCAL_MACHINE: the machine stand-in
 			// under stubs/machine when run by run.sh.
-			EDrawingsGraphicsCardClient client = new EDrawingsGraphicsCardClient();
-			client.Init("Software\\eDrawings\\e2013", "");
+			EDrawingsGraphicsCardClient client = NewClient();
 			Assert.AreEqual("Dell Inc.", client.HardwareModel);
 			Assert.AreEqual("NVIDIA", client.VideoManufacturer);
 			Assert.AreEqual("NVIDIA Quadro P2000", client.VideoDriverName);
@@ -201,8 +211,7 @@ namespace SolidWorks.EvaluateGraphicsClient
 		[Test]
 		public void IISServerTest()
 		{
-			EDrawingsGraphicsCardClient client = new EDrawingsGraphicsCardClient();
-			client.Init("Software\\eDrawings\\e2013", "");
+			EDrawingsGraphicsCardClient client = NewClient();
 			client.FlushStoredVideoCardInfo();
 			global::eDrawingsGraphicsCardClient.Properties.Settings.Default["Use_IIS_Server"] = true;
 			try
@@ -226,20 +235,22 @@ namespace SolidWorks.EvaluateGraphicsClient
 		public void StoredModeWinsTest()
 		{
 			// The service passes this card, but the unchanged stored record says EgmSoftwareOgl.
-			Client.FlushStoredVideoCardInfo();
+			EDrawingsGraphicsCardClient client = NewClient();
+			client.FlushStoredVideoCardInfo();
 			GraphicsCardInfo saveinfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro4 900/750/700 XGL", "6.13.10.2832", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl);
-			Client.WriteRegistry(saveinfo);
-			Client.ReadInfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro4 900/750/700 XGL", "6.13.10.2832", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound);
-			EvaluateGraphicsCard.EDrawingsGraphicsMode edMode = Client.EDrawingsGraphicsMode;
+			client.WriteRegistry(saveinfo);
+			client.ReadInfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro4 900/750/700 XGL", "6.13.10.2832", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound);
+			EvaluateGraphicsCard.EDrawingsGraphicsMode edMode = client.EDrawingsGraphicsMode;
 			Assert.IsTrue(edMode == EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl, "Failed - mode = {0}", edMode);
 		}
 
 		[Test]
 		public void UnlistedCardTest()
 		{
-			Client.FlushStoredVideoCardInfo();
-			Client.ReadInfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro FX 9999", "1.0.0.0", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound);
-			EvaluateGraphicsCard.EDrawingsGraphicsMode edMode = Client.EDrawingsGraphicsMode;
+			EDrawingsGraphicsCardClient client = NewClient();
+			client.FlushStoredVideoCardInfo();
+			client.ReadInfo = new GraphicsCardInfo("Dell", "nVidia", "Quadro FX 9999", "1.0.0.0", "WinXP", EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmCardNotFound);
+			EvaluateGraphicsCard.EDrawingsGraphicsMode edMode = client.EDrawingsGraphicsMode;
 			Assert.IsTrue(edMode == EvaluateGraphicsCard.EDrawingsGraphicsMode.EgmSoftwareOgl, "Failed - mode = {0}", edMode);
 			// The evaluated mode is stored with the card.
 			using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\eDrawings\\e2013"))
